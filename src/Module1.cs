@@ -1,0 +1,219 @@
+using System;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Security;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Reports whether a lock existed to release, so it is safe to call before the lock is set up.
+	/// </summary>
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool ReleaseAtExitLock()
+	{
+		bool result = false;
+		if (IsLockInitialized())
+		{
+			ReleaseLock();
+			result = true;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool InitAtExitLock()
+	{
+		// Success is judged by checking the lock after creating it, not by anything CreateLock
+		// returns.
+		CreateLock();
+		return IsLockInitialized();
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static void DeleteAtExitLock()
+	{
+		DestroyLock();
+	}
+
+	/// <summary>
+	/// Appends func to the exit list whose begin and end pointers are stored encoded, and returns 0
+	/// on success or -1 on failure. The list is changed only while the at-exit lock is held, and
+	/// the lock is released in the finally block on every path after it is taken.
+	/// </summary>
+	[SecurityCritical]
+	internal static unsafe int _atexit_helper(delegate*<void> func, uint* __pexit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e)
+	{
+		bool flag = true;
+		delegate*<void> result = null;
+		// A null callback is rejected before the lock is taken, so nothing is changed.
+		if (func == null)
+		{
+			return -1;
+		}
+		if (TryAcquireAtExitLock() == flag)
+		{
+			try
+			{
+				try
+				{
+					// Both pointers are decoded for the work here and encoded again only after the
+					// new entry is written. If an OutOfMemoryException is thrown, the stored
+					// pointers stay as they were.
+					delegate*<void>* new_array = (delegate*<void>*)DecodePointer(*__ponexitbegin_e);
+					delegate*<void>* end = (delegate*<void>*)DecodePointer(*__ponexitend_e);
+					// This is the distance in bytes between begin and end. Shifting it right by 2
+					// gives the entry count, because each slot takes 4 bytes.
+					int num = (int)((nint)end - (nint)new_array);
+					// The list grows when the entry count has reached size minus one. A size of 0
+					// makes size minus 1 wrap to the uint maximum, so this check never grows the
+					// list in that case.
+					if (*__pexit_list_size - 1 < ((uint)num >> 2))
+					{
+						try
+						{
+							// The first attempt adds as many bytes as the list already has, with
+							// the addition capped at 2048. For 32 slots, 128 bytes become 256. For
+							// 1024 slots, 4096 bytes become 6144.
+							uint num2 = *__pexit_list_size * 4;
+							uint num3;
+							if (num2 < 2048u)
+							{
+								num3 = num2;
+							}
+							else
+							{
+								num3 = 2048u;
+							}
+							// The cast to int wraps if num2 plus num3 goes past int.MaxValue.
+							IntPtr intPtr = new IntPtr((int)(num2 + num3));
+							IntPtr intPtr2 = new IntPtr(new_array);
+							IntPtr intPtr3 = Marshal.ReAllocHGlobal(intPtr2, intPtr);
+							// End is rebuilt from the saved byte offset because the block may have
+							// moved during reallocation.
+							end = (delegate*<void>*)((nint)intPtr3.ToPointer() + num);
+							new_array = (delegate*<void>*)intPtr3.ToPointer();
+							// The slot count grows by the same amount the byte size did, capped at
+							// 512 slots. That matches the 2048-byte cap at 4 bytes per slot.
+							uint num4 = *__pexit_list_size;
+							uint num5;
+							if (512u < num4)
+							{
+								num5 = 512u;
+							}
+							else
+							{
+								num5 = num4;
+							}
+							*__pexit_list_size = num4 + num5;
+						}
+						catch (OutOfMemoryException)
+						{
+							// If the larger growth fails, a second attempt adds only 8 bytes but
+							// counts 4 slots. A later append reaches the end of that block in
+							// fewer entries than the size records.
+							IntPtr intPtr6 = new IntPtr((int)(*__pexit_list_size * 4 + 8));
+							IntPtr intPtr7 = new IntPtr(new_array);
+							IntPtr intPtr8 = Marshal.ReAllocHGlobal(intPtr7, intPtr6);
+							// End keeps its byte offset from begin in the reallocated block.
+							end = (delegate*<void>*)((nint)intPtr8.ToPointer() - (nint)new_array + (nint)end);
+							new_array = (delegate*<void>*)intPtr8.ToPointer();
+							*__pexit_list_size = *__pexit_list_size + 4;
+						}
+					}
+					*end = func;
+					// The step is a fixed 4 bytes, which is the slot width the growth sizes
+					// assume.
+					end = (delegate*<void>*)((nint)end + 4);
+					result = func;
+					*__ponexitbegin_e = (delegate*<void>*)EncodePointer(new_array);
+					*__ponexitend_e = (delegate*<void>*)EncodePointer(end);
+				}
+				catch (OutOfMemoryException)
+				{
+				}
+			}
+			finally
+			{
+				// The return value of the release is ignored.
+				ReleaseAtExitLock();
+			}
+			// Result is set only after the entry is stored. A swallowed OutOfMemoryException
+			// therefore leaves it null and gives -1.
+			if (result != null)
+			{
+				return 0;
+			}
+		}
+		return -1;
+	}
+
+	/// <summary>
+	/// Sets up the module exit list with 128 bytes, counted as 32 slots, with begin and end equal,
+	/// so the list starts empty. It returns 1 only if the lock could be set up; otherwise it
+	/// returns 0 and allocates nothing.
+	/// </summary>
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe int _initatexit_m()
+	{
+		bool flag = true;
+		int num = 0;
+		if (InitAtExitLock() == flag)
+		{
+			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
+			num = 1;
+		}
+		return num;
+	}
+
+	/// <summary>
+	/// This does the same as _initatexit_m for the app-domain list. It returns 1 even when the lock
+	/// cannot be set up and nothing is allocated.
+	/// </summary>
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe int _initatexit_app_domain()
+	{
+		bool flag = true;
+		if (InitAtExitLock() == flag)
+		{
+			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			__onexitend_app_domain = __onexitbegin_app_domain;
+			__exit_list_size_app_domain = 32u;
+		}
+		return 1;
+	}
+
+	[DebuggerStepThrough]
+	internal static ModuleHandle GetThisModuleHandle()
+	{
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
+	}
+
+	/// <summary>
+	/// The pointer value is treated as a metadata token and resolved against this module, and the
+	/// method's native entry point is returned.
+	/// </summary>
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe delegate*<void*> ResolveMethod(delegate*<void*> methodToken)
+	{
+		IntPtr functionPointer = default(IntPtr);
+		RuntimeMethodHandle runtimeMethodHandle = default(RuntimeMethodHandle);
+		ModuleHandle moduleHandle = GetThisModuleHandle();
+		runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
+		functionPointer = runtimeMethodHandle.GetFunctionPointer();
+		return (delegate*<void*>)functionPointer.ToPointer();
+	}
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+
+namespace BRIRETO.Project.Interop
+{
+    public partial class RemoteHandle : IDisposable
+    {
+        /// <summary>
+        /// Internal so other wrappers in this assembly can pass the handle to native calls; this
+        /// class itself only manages its lifetime.
+        /// </summary>
+        internal DeviceHandle.RemoteHandle mNative;
+
+        private void Cleanup()
+        {
+            ReleaseNative();
+        }
+
+        private void ReleaseNative()
+        {
+            // Only an owning wrapper frees the handle; a borrowed handle is left to its owner.
+            if (mIamTheNativeOwner)
+            {
+                Utils.Cleanup(ref mNative);
+            }
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                Cleanup();
+            }
+            else
+            {
+                Cleanup();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
