@@ -4,13 +4,19 @@ using System.Runtime.ExceptionServices;
 
 namespace BRIRETO.Project.Interop
 {
-    public partial class Job : IDisposable
+    public partial class Job : Object, IDisposable
     {
         /// <summary>
         /// Internal, not private, so other wrappers in this assembly can pass the job's handle to
         /// native calls.
         /// </summary>
         internal DeviceHandle.Job mNative;
+
+        public Job()
+        {
+            mNative = NativeMethods.projectProcessEditJobCreate();
+            GC.KeepAlive(this);
+        }
 
         private void Cleanup()
         {
@@ -106,13 +112,19 @@ namespace BRIRETO.Project.Interop
         /// 
         /// @ingroup job
         /// </summary>
-        public partial class PathReplacement : IDisposable
+        public partial class PathReplacement : Object, IDisposable
         {
             /// <summary>
             /// Internal rather than private because Job's setters read value.mNative, and an
             /// enclosing class cannot see a nested class's private members.
             /// </summary>
             internal DeviceHandle.Job.PathReplacement mNative;
+
+            public PathReplacement()
+            {
+                mNative = NativeMethods.projectProcessEditJobPathReplacementCreate();
+                GC.KeepAlive(this);
+            }
 
             private void Cleanup()
             {
@@ -146,6 +158,12 @@ namespace BRIRETO.Project.Interop
             }
             /// @}
 
+            public void append(Job.PathReplacement.Pattern replacementPattern)
+            {
+                NativeMethods.projectProcessEditJobPathReplacementAppend(mNative, (DeviceHandle.Job.PathReplacement.Pattern)replacementPattern);
+                GC.KeepAlive(this);
+            }
+
             [HandleProcessCorruptedStateExceptions]
             protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
             {
@@ -172,12 +190,18 @@ namespace BRIRETO.Project.Interop
         /// 
         /// @ingroup job
         /// </summary>
-        public partial class FilenameReplacement : IDisposable
+        public partial class FilenameReplacement : Object, IDisposable
         {
             /// <summary>
             /// Internal so Job's filename setters can read it from the enclosing class.
             /// </summary>
             internal DeviceHandle.Job.FilenameReplacement mNative;
+
+            public FilenameReplacement()
+            {
+                mNative = NativeMethods.projectProcessEditJobFilenameReplacementCreate();
+                GC.KeepAlive(this);
+            }
 
             private void Cleanup()
             {

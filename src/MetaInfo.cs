@@ -4,11 +4,20 @@ using BRIRETO.Project.Interop;
 
 namespace BRIRETO.Project.Interop
 {
-    public abstract partial class MetaInfo : IDisposable
+    public abstract partial class MetaInfo : Object, IDisposable
     {
         private unsafe brireto.project.MetaInfo* mNative;
 
         #region Construction, Destruction
+
+        protected MetaInfo()
+        {
+            unsafe
+            {
+                mNative = MetaInfoHelper.create();
+                GC.KeepAlive(this);
+            }
+        }
 
         private void Destroy()
         {
@@ -92,5 +101,17 @@ namespace BRIRETO.Project.Interop
         }
 
         #endregion Wrapping layer specific
+    }
+
+    public class ManufacturerInfo : MetaInfo
+    {
+    }
+
+    public class ScanInfo : MetaInfo
+    {
+    }
+
+    public class ComponentInfo : MetaInfo
+    {
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.ExceptionServices;
 using BRIRETO.Project.Interop;
+using BRIRETO.Project.Interop.InLine;
 using BRIRETO.Project.Interop.RemoteControl;
 
 namespace BRIRETO.Project.Interop
@@ -12,9 +13,26 @@ namespace BRIRETO.Project.Interop
 
         #region Construction, Destruction
 
+        public RemoteControlClient(int servicePort)
+        {
+            unsafe
+            {
+                mNative = RcClientHelper.create(servicePort);
+                GC.KeepAlive(this);
+            }
+        }
+
         private void Destroy()
         {
             DisposeNative();
+        }
+
+        void DisposeNative()
+        {
+            unsafe
+            {
+                Utils.deleteAndSetPtrToZero(ref mNative);
+            }
         }
 
         #endregion Construction, Destruction

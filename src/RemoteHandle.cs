@@ -4,13 +4,18 @@ using System.Runtime.ExceptionServices;
 
 namespace BRIRETO.Project.Interop
 {
-    public partial class RemoteHandle : IDisposable
+    public partial class RemoteHandle : Object, IDisposable
     {
         /// <summary>
         /// Internal so other wrappers in this assembly can pass the handle to native calls; this
         /// class itself only manages its lifetime.
         /// </summary>
         internal DeviceHandle.RemoteHandle mNative;
+
+        internal unsafe RemoteHandle(brireto.project.RemoteHandle* handle)
+        {
+            mNative.p = handle;
+        }
 
         private void Cleanup()
         {

@@ -9,7 +9,7 @@ using System.Security.Permissions;
 
 namespace BRIRETO.Project.Interop
 {
-	public partial class ReconstructionDescriptor : object, IDisposable
+	public partial class ReconstructionDescriptor : Object, IDisposable
 	{
 		/// <summary>
 		/// Every property in this class is a pass-through to the native descriptor with no managed
@@ -17,6 +17,11 @@ namespace BRIRETO.Project.Interop
 		/// as any accessor can run.
 		/// </summary>
 		private unsafe  global::brireto.project.ReconstructionDescriptor* mNative;
+		internal unsafe ReconstructionDescriptor (global::brireto.project.ReconstructionDescriptor* nativeDescriptor)
+		{
+			this.mNative = nativeDescriptor;
+			this.mIamTheNativeOwner = false;
+		}
 		private void Destruct ()
 		{
 			ReleaseNative ();
@@ -66,6 +71,14 @@ namespace BRIRETO.Project.Interop
 			// indices are handled entirely by the native side, which reports the outcome through
 			// the return value.
 			result = Api.brireto_reconstruction_descriptor_removeProjectionFileName (this.mNative, index);
+			GC.KeepAlive (this);
+			return result;
+		}
+		[return: MarshalAs (UnmanagedType.U1)]
+		public unsafe  bool addProjectionFileName (string fileName)
+		{
+			 bool result;
+			result = Api.brireto_reconstruction_descriptor_addProjectionFileName (this.mNative, fileName);
 			GC.KeepAlive (this);
 			return result;
 		}
@@ -421,7 +434,7 @@ namespace BRIRETO.Project.Interop
 				// The KeepAlive above has already run, so the exception is raised only after
 				// native access is complete.
 				if (succeeded == false) {
-					Utils.emitException (global::brireto.project.Error.ErrorCode.Illegal_Argument);
+					Utils.emitException (global::brireto.project.Error.ErrorCode.INVALID_ARGUMENT);
 				}
 			}
 		}
@@ -483,11 +496,11 @@ namespace BRIRETO.Project.Interop
 			{
 				 bool succeeded;
 				// Like PlanarSkewAngle, a value the native side rejects surfaces as an
-				// Illegal_Argument error rather than being ignored silently.
+				// INVALID_ARGUMENT error rather than being ignored silently.
 				succeeded = Api.brireto_reconstruction_descriptor_setHelixCorrectionAngle (this.mNative, value);
 				GC.KeepAlive (this);
 				if (succeeded == false) {
-					Utils.emitException (global::brireto.project.Error.ErrorCode.Illegal_Argument);
+					Utils.emitException (global::brireto.project.Error.ErrorCode.INVALID_ARGUMENT);
 				}
 			}
 		}
@@ -750,11 +763,11 @@ namespace BRIRETO.Project.Interop
 				importMode = (Interop.Reconstruction.ImportModeEnum)Api.brireto_reconstruction_descriptor_getResultImportMode (this.mNative);
 				GC.KeepAlive (this);
 				Interop.Reconstruction.DataReferenceTypeEnum referenceType;
-				// Only DirectReference reads as ReferenceProjectionData. Copy and every other
-				// import mode read as CopyProjectionData, so this obsolete view cannot tell those
-				// other modes apart.
+				// Only DirectReference reads as ReferenceProjectionData. WriteToDiskAndImport and
+				// every other import mode read as ReferenceVolumeData, so this obsolete view cannot
+				// tell those other modes apart.
 				if (Interop.Reconstruction.ImportModeEnum.DirectReference != importMode) {
-					referenceType = Interop.Reconstruction.DataReferenceTypeEnum.CopyProjectionData;
+					referenceType = Interop.Reconstruction.DataReferenceTypeEnum.ReferenceVolumeData;
 				} else {
 					referenceType = Interop.Reconstruction.DataReferenceTypeEnum.ReferenceProjectionData;
 				}
@@ -763,13 +776,14 @@ namespace BRIRETO.Project.Interop
 			set
 			{
 				// ReferenceProjectionData is written as DirectReference, and any other value is
-				// written as Copy. A round trip through this property is therefore lossy: a
-				// descriptor whose import mode is neither Copy nor DirectReference reads as
-				// CopyProjectionData and, written back, becomes Copy.
+				// written as WriteToDiskAndImport. A round trip through this property is therefore
+				// lossy: a descriptor whose import mode is neither WriteToDiskAndImport nor
+				// DirectReference reads as ReferenceVolumeData and, written back, becomes
+				// WriteToDiskAndImport.
 				if (Interop.Reconstruction.DataReferenceTypeEnum.ReferenceProjectionData == value) {
 					Api.brireto_reconstruction_descriptor_setResultImportMode (this.mNative, (global::brireto.project.reconstruction.ImportMode.Enum)Interop.Reconstruction.ImportModeEnum.DirectReference);
 				} else {
-					Api.brireto_reconstruction_descriptor_setResultImportMode (this.mNative, (global::brireto.project.reconstruction.ImportMode.Enum)Interop.Reconstruction.ImportModeEnum.Copy);
+					Api.brireto_reconstruction_descriptor_setResultImportMode (this.mNative, (global::brireto.project.reconstruction.ImportMode.Enum)Interop.Reconstruction.ImportModeEnum.WriteToDiskAndImport);
 				}
 				GC.KeepAlive (this);
 			}
@@ -918,7 +932,7 @@ namespace BRIRETO.Project.Interop
 			GC.SuppressFinalize (this);
 		}
 	}
-	public partial class Project : object, IDisposable
+	public partial class Project : Object, IDisposable
 	{
 		/// <summary>
 		/// The project's volume list and reconstruction descriptor are held as managed wrappers.
@@ -934,6 +948,15 @@ namespace BRIRETO.Project.Interop
 		private ManufacturerInfo mManufacturerInfo;
 		private ScanInfo mScanInfo;
 		private ComponentInfo mComponentInfo;
+		public unsafe Project (global::BRIRETO.Project.Interop.Project.TypeEnum type)
+		{
+			this.mNative = Api.talnenex_create ((global::brireto.project.Project.Type.Enum)type);
+			GC.KeepAlive (this);
+			if (type == Interop.Project.TypeEnum.Reconstruction) {
+				this.ReconstructionDescriptor = new ReconstructionDescriptor (Api.talnenex_getReconstructionDescriptor (this.mNative));
+				GC.KeepAlive (this);
+			}
+		}
 		private void Destruct ()
 		{
 			ReleaseNative ();

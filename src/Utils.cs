@@ -95,6 +95,71 @@ namespace BRIRETO.Project.Interop
 			return vector;
 		}
 
+		internal unsafe static void Free(ref brireto.project.Project* nativePtr)
+		{
+			Api.talnenex_delete(nativePtr);
+			nativePtr = null;
+		}
+
+		internal unsafe static void Free(ref brireto.project.ReconstructionDescriptor* nativePtr)
+		{
+			Api.brireto_reconstruction_descriptor_delete(nativePtr);
+			nativePtr = null;
+		}
+
+		internal unsafe static void deleteAndSetPtrToZero(ref brireto.project.MetaInfo* nativePtr)
+		{
+			MetaInfoHelper.delete(nativePtr);
+			nativePtr = null;
+		}
+
+		internal unsafe static void deleteAndSetPtrToZero(ref brireto.project.RemoteControlClient* nativePtr)
+		{
+			RcClientHelper.delete(nativePtr);
+			nativePtr = null;
+		}
+
+		internal static void Cleanup(ref DeviceHandle.VolumeDescriptor handle)
+		{
+			NativeMethods.projectProcessEditVolumeDescriptorDelete(handle);
+			handle = default;
+		}
+
+		internal static void Cleanup(ref DeviceHandle.VolumeDescriptor.File handle)
+		{
+			NativeMethods.projectProcessEditVolumeDescriptorFileDelete(handle);
+			handle = default;
+		}
+
+		internal static void Cleanup(ref DeviceHandle.Job handle)
+		{
+			NativeMethods.projectProcessEditJobDelete(handle);
+			handle = default;
+		}
+
+		internal static void Cleanup(ref DeviceHandle.Job.PathReplacement handle)
+		{
+			NativeMethods.projectProcessEditJobPathReplacementDelete(handle);
+			handle = default;
+		}
+
+		internal static void Cleanup(ref DeviceHandle.Job.FilenameReplacement handle)
+		{
+			NativeMethods.projectProcessEditJobFilenameReplacementDelete(handle);
+			handle = default;
+		}
+
+		internal static void Cleanup(ref DeviceHandle.RemoteHandle handle)
+		{
+			RcClientHelper.deleteHandle(handle);
+			handle = default;
+		}
+
+		internal static VolumeDescriptor.File nativeFileToManagedFile(DeviceHandle.VolumeDescriptor.File nativeFile)
+		{
+			return new VolumeDescriptor.File(nativeFile);
+		}
+
 		/// <summary>
 		/// Always throws, even for a code that might mean success, so callers must invoke it only
 		/// after a failure. Codes are tested in order, and the first match throws.

@@ -4,9 +4,15 @@ using System.Runtime.ExceptionServices;
 
 namespace BRIRETO.Project.Interop
 {
-    public partial class VolumeDescriptor : IDisposable
+    public partial class VolumeDescriptor : Object, IDisposable
     {
         private DeviceHandle.VolumeDescriptor mNative;
+
+        internal VolumeDescriptor(DeviceHandle.VolumeDescriptor handle)
+        {
+            mNative = handle;
+            mIamTheNativeOwner = false;
+        }
 
         private void Cleanup()
         {
@@ -23,6 +29,13 @@ namespace BRIRETO.Project.Interop
             {
                 Utils.Cleanup(ref mNative);
             }
+        }
+
+        public VolumeDescriptor.File addFile()
+        {
+            VolumeDescriptor.File _Result = Utils.nativeFileToManagedFile(NativeMethods.projectProcessEditVolumeDescriptorAddFile(mNative));
+            GC.KeepAlive(this);
+            return _Result;
         }
 
         /// <summary>
@@ -272,9 +285,15 @@ namespace BRIRETO.Project.Interop
         /// 
         /// @ingroup volDescr
         /// </summary>
-        public partial class File : IDisposable
+        public partial class File : Object, IDisposable
         {
             private DeviceHandle.VolumeDescriptor.File mNative;
+
+            internal File(DeviceHandle.VolumeDescriptor.File handle)
+            {
+                mNative = handle;
+                mIamTheNativeOwner = false;
+            }
 
             private void Cleanup()
             {

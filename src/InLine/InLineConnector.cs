@@ -14,6 +14,15 @@ namespace BRIRETO.Project.Interop.InLine
 
         #region Construction, Destruction
 
+        public InLineConnector()
+        {
+            unsafe
+            {
+                mNative = MultiProcessComponent.create();
+                GC.KeepAlive(this);
+            }
+        }
+
         private void Destroy()
         {
             DisposeNative();
@@ -30,6 +39,7 @@ namespace BRIRETO.Project.Interop.InLine
                 if (null != ptr) {
                     MultiProcessComponent.shutdownIfNotAlready(ptr);
                     MultiProcessComponent.delete(ptr);
+                    mNative = null;
                 }
             }
         }

@@ -60,6 +60,10 @@ namespace BRIRETO.Project.Interop.InLine
         public uint MaxStepIndex;
     }
     
+    public struct EvaluatedObjectInfo
+    {
+    }
+    
     public struct TaskProgressEvent
     {
         
