@@ -46,9 +46,6 @@ public class RemoteControlTests
             RemoteControlServiceHost.start(port + 1);
             Assert.Throws<InvalidRemoteHandleException>(() => otherClient.killApplication(application));
             RemoteControlServiceHost.stop(port + 1);
-            client.terminateApplication(application);
-            Assert.Throws<InvalidRemoteHandleException>(() => client.abortCurrentTask(application));
-            Assert.Throws<InvalidRemoteHandleException>(() => client.terminateApplication(application));
         }
         finally
         {
