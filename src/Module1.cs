@@ -68,28 +68,28 @@ internal partial class Module1
 					// pointers stay as they were.
 					delegate*<void>* new_array = (delegate*<void>*)DecodePointer(*__ponexitbegin_e);
 					delegate*<void>* end = (delegate*<void>*)DecodePointer(*__ponexitend_e);
-					// This is the distance in bytes between begin and end. Shifting it right by 2
-					// gives the entry count, because each slot takes 4 bytes.
+					// This is the distance in bytes between begin and end. Dividing it by the
+					// pointer size gives the entry count, because each slot holds one pointer.
 					int num = (int)((nint)end - (nint)new_array);
 					// The list grows when the entry count has reached size minus one. A size of 0
 					// makes size minus 1 wrap to the uint maximum, so this check never grows the
 					// list in that case.
-					if (*__pexit_list_size - 1 < ((uint)num >> 2))
+					if (*__pexit_list_size - 1 < ((uint)num / (uint)sizeof(delegate*<void>)))
 					{
 						try
 						{
 							// The first attempt adds as many bytes as the list already has, with
-							// the addition capped at 2048. For 32 slots, 128 bytes become 256. For
-							// 1024 slots, 4096 bytes become 6144.
-							uint num2 = *__pexit_list_size * 4;
+							// the addition capped at 512 slots. With 8-byte pointers, 32 slots
+							// (256 bytes) become 64; 1024 slots become 1536.
+							uint num2 = *__pexit_list_size * (uint)sizeof(delegate*<void>);
 							uint num3;
-							if (num2 < 2048u)
+							if (num2 < 512u * (uint)sizeof(delegate*<void>))
 							{
 								num3 = num2;
 							}
 							else
 							{
-								num3 = 2048u;
+								num3 = 512u * (uint)sizeof(delegate*<void>);
 							}
 							// The cast to int wraps if num2 plus num3 goes past int.MaxValue.
 							IntPtr intPtr = new IntPtr((int)(num2 + num3));
@@ -100,7 +100,7 @@ internal partial class Module1
 							end = (delegate*<void>*)((nint)intPtr3.ToPointer() + num);
 							new_array = (delegate*<void>*)intPtr3.ToPointer();
 							// The slot count grows by the same amount the byte size did, capped at
-							// 512 slots. That matches the 2048-byte cap at 4 bytes per slot.
+							// 512 slots, which matches the byte cap.
 							uint num4 = *__pexit_list_size;
 							uint num5;
 							if (512u < num4)
@@ -115,10 +115,9 @@ internal partial class Module1
 						}
 						catch (OutOfMemoryException)
 						{
-							// If the larger growth fails, a second attempt adds only 8 bytes but
-							// counts 4 slots. A later append reaches the end of that block in
-							// fewer entries than the size records.
-							IntPtr intPtr6 = new IntPtr((int)(*__pexit_list_size * 4 + 8));
+							// If the larger growth fails, a second attempt adds only 4 slots, and
+							// the block and the recorded size grow by the same 4 slots.
+							IntPtr intPtr6 = new IntPtr((int)((*__pexit_list_size + 4) * (uint)sizeof(delegate*<void>)));
 							IntPtr intPtr7 = new IntPtr(new_array);
 							IntPtr intPtr8 = Marshal.ReAllocHGlobal(intPtr7, intPtr6);
 							// End keeps its byte offset from begin in the reallocated block.
@@ -128,9 +127,8 @@ internal partial class Module1
 						}
 					}
 					*end = func;
-					// The step is a fixed 4 bytes, which is the slot width the growth sizes
-					// assume.
-					end = (delegate*<void>*)((nint)end + 4);
+					// The step is one pointer, which is the slot width the growth sizes use.
+					end = (delegate*<void>*)((nint)end + sizeof(delegate*<void>));
 					result = func;
 					*__ponexitbegin_e = (delegate*<void>*)EncodePointer(new_array);
 					*__ponexitend_e = (delegate*<void>*)EncodePointer(end);
@@ -155,7 +153,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Sets up the module exit list with 128 bytes, counted as 32 slots, with begin and end equal,
+	/// Sets up the module exit list with 32 pointer slots, with begin and end equal,
 	/// so the list starts empty. It returns 1 only if the lock could be set up; otherwise it
 	/// returns 0 and allocates nothing.
 	/// </summary>
@@ -167,7 +165,7 @@ internal partial class Module1
 		int num = 0;
 		if (InitAtExitLock() == flag)
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			IntPtr intPtr = Marshal.AllocHGlobal(32 * sizeof(delegate*<void>));
 			__onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
 			__onexitend_m = __onexitbegin_m;
 			__exit_list_size = 32u;
@@ -187,7 +185,7 @@ internal partial class Module1
 		bool flag = true;
 		if (InitAtExitLock() == flag)
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			IntPtr intPtr = Marshal.AllocHGlobal(32 * sizeof(delegate*<void>));
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32u;
