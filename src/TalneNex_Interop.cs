@@ -28,12 +28,9 @@ namespace BRIRETO.Project.Interop
 		}
 		private unsafe void ReleaseNative ()
 		{
-			bool owner;
-			owner = true;
 			// Native memory is freed only when this wrapper owns it. A non-owning wrapper leaves
-			// the native object to whoever owns it. The local owner variable is always true, so
-			// this is a plain test of the ownership flag.
-			if (owner == this.mIamTheNativeOwner) {
+			// the native object to whoever owns it.
+			if (this.mIamTheNativeOwner) {
 				Utils.Free (ref this.mNative);
 			}
 		}
@@ -963,9 +960,7 @@ namespace BRIRETO.Project.Interop
 		}
 		private unsafe void ReleaseNative ()
 		{
-			bool owner;
-			owner = true;
-			if (owner == this.mIamTheNativeOwner) {
+			if (this.mIamTheNativeOwner) {
 				Utils.Free (ref this.mNative);
 			}
 		}
