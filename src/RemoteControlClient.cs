@@ -71,15 +71,13 @@ namespace BRIRETO.Project.Interop
         
         public void terminateApplication(RemoteHandle handle)
         {
-            bool x = true;
-            RemoteHandle xx = handle;
             unsafe
             {
-                bool ret = RcClientHelper.terminateApplication(mNative, xx.mNative);
+                bool ret = RcClientHelper.terminateApplication(mNative, handle.mNative);
                 GC.KeepAlive(this);
                 // The native call returns true on success. Any other result raises the helper's
                 // error text, which is read straight after the failing call.
-                if (x != ret)
+                if (!ret)
                 {
                     Utils.emitException(RcClientHelper.ErrorMessage());
                 }
@@ -91,13 +89,11 @@ namespace BRIRETO.Project.Interop
         
         public void killApplication(RemoteHandle handle)
         {
-            bool x = true;
-            RemoteHandle xx = handle;
             unsafe
             {
-                bool ret = RcClientHelper.killApplication(mNative, xx.mNative);
+                bool ret = RcClientHelper.killApplication(mNative, handle.mNative);
                 GC.KeepAlive(this);
-                if (x != ret)
+                if (!ret)
                 {
                     Utils.emitException(RcClientHelper.ErrorMessage());
                 }
@@ -107,13 +103,11 @@ namespace BRIRETO.Project.Interop
         
         public void unlockApplication(RemoteHandle handle)
         {
-            bool x = true;
-            RemoteHandle xx = handle;
             unsafe
             {
-                bool ret = RcClientHelper.unlockApplication(mNative, xx.mNative);
+                bool ret = RcClientHelper.unlockApplication(mNative, handle.mNative);
                 GC.KeepAlive(this);
-                if (x != ret)
+                if (!ret)
                 {
                     Utils.emitException(RcClientHelper.ErrorMessage());
                 }
@@ -123,13 +117,11 @@ namespace BRIRETO.Project.Interop
 
         public void newScene(RemoteHandle handle)
         {
-            bool x = true;
-            RemoteHandle xx = handle;
             unsafe
             {
-                bool ret = RcClientHelper.newScene(mNative, xx.mNative);
+                bool ret = RcClientHelper.newScene(mNative, handle.mNative);
                 GC.KeepAlive(this);
-                if (x != ret)
+                if (!ret)
                 {
                     Utils.emitException(RcClientHelper.ErrorMessage());
                 }
@@ -139,13 +131,11 @@ namespace BRIRETO.Project.Interop
         
         public void abortCurrentTask(RemoteHandle handle)
         {
-            bool x = true;
-            RemoteHandle xx = handle;
             unsafe
             {
-                bool ret = RcClientHelper.abortCurrentTask(mNative, xx.mNative);
+                bool ret = RcClientHelper.abortCurrentTask(mNative, handle.mNative);
                 GC.KeepAlive(this);
-                if (x != ret)
+                if (!ret)
                 {
                     Utils.emitException(RcClientHelper.ErrorMessage());
                 }
