@@ -50,14 +50,13 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe int _atexit_helper(delegate*<void> func, uint* __pexit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e)
 	{
-		bool flag = true;
 		delegate*<void> result = null;
 		// A null callback is rejected before the lock is taken, so nothing is changed.
 		if (func == null)
 		{
 			return -1;
 		}
-		if (TryAcquireAtExitLock() == flag)
+		if (TryAcquireAtExitLock())
 		{
 			try
 			{
@@ -66,63 +65,64 @@ internal partial class Module1
 					// Both pointers are decoded for the work here and encoded again only after the
 					// new entry is written. If an OutOfMemoryException is thrown, the stored
 					// pointers stay as they were.
-					delegate*<void>* new_array = (delegate*<void>*)DecodePointer(*__ponexitbegin_e);
+					delegate*<void>* begin = (delegate*<void>*)DecodePointer(*__ponexitbegin_e);
 					delegate*<void>* end = (delegate*<void>*)DecodePointer(*__ponexitend_e);
 					// This is the distance in bytes between begin and end. Dividing it by the
 					// pointer size gives the entry count, because each slot holds one pointer.
-					int num = (int)((nint)end - (nint)new_array);
+					int usedBytes = (int)((nint)end - (nint)begin);
 					// The list grows when the entry count has reached size minus one. A size of 0
 					// makes size minus 1 wrap to the uint maximum, so this check never grows the
 					// list in that case.
-					if (*__pexit_list_size - 1 < ((uint)num / (uint)sizeof(delegate*<void>)))
+					if (*__pexit_list_size - 1 < ((uint)usedBytes / (uint)sizeof(delegate*<void>)))
 					{
 						try
 						{
 							// The first attempt adds as many bytes as the list already has, with
 							// the addition capped at 512 slots. With 8-byte pointers, 32 slots
 							// (256 bytes) become 64; 1024 slots become 1536.
-							uint num2 = *__pexit_list_size * (uint)sizeof(delegate*<void>);
-							uint num3;
-							if (num2 < 512u * (uint)sizeof(delegate*<void>))
+							uint sizeBytes = *__pexit_list_size * (uint)sizeof(delegate*<void>);
+							uint growthBytes;
+							if (sizeBytes < 512u * (uint)sizeof(delegate*<void>))
 							{
-								num3 = num2;
+								growthBytes = sizeBytes;
 							}
 							else
 							{
-								num3 = 512u * (uint)sizeof(delegate*<void>);
+								growthBytes = 512u * (uint)sizeof(delegate*<void>);
 							}
-							// The cast to int wraps if num2 plus num3 goes past int.MaxValue.
-							IntPtr intPtr = new IntPtr((int)(num2 + num3));
-							IntPtr intPtr2 = new IntPtr(new_array);
-							IntPtr intPtr3 = Marshal.ReAllocHGlobal(intPtr2, intPtr);
+							// The cast to int wraps if sizeBytes plus growthBytes goes past
+							// int.MaxValue.
+							IntPtr newSize = new IntPtr((int)(sizeBytes + growthBytes));
+							IntPtr oldBlock = new IntPtr(begin);
+							IntPtr newBlock = Marshal.ReAllocHGlobal(oldBlock, newSize);
 							// End is rebuilt from the saved byte offset because the block may have
 							// moved during reallocation.
-							end = (delegate*<void>*)((nint)intPtr3.ToPointer() + num);
-							new_array = (delegate*<void>*)intPtr3.ToPointer();
+							end = (delegate*<void>*)((nint)newBlock.ToPointer() + usedBytes);
+							begin = (delegate*<void>*)newBlock.ToPointer();
 							// The slot count grows by the same amount the byte size did, capped at
 							// 512 slots, which matches the byte cap.
-							uint num4 = *__pexit_list_size;
-							uint num5;
-							if (512u < num4)
+							uint size = *__pexit_list_size;
+							uint growth;
+							if (512u < size)
 							{
-								num5 = 512u;
+								growth = 512u;
 							}
 							else
 							{
-								num5 = num4;
+								growth = size;
 							}
-							*__pexit_list_size = num4 + num5;
+							*__pexit_list_size = size + growth;
 						}
 						catch (OutOfMemoryException)
 						{
 							// If the larger growth fails, a second attempt adds only 4 slots, and
 							// the block and the recorded size grow by the same 4 slots.
-							IntPtr intPtr6 = new IntPtr((int)((*__pexit_list_size + 4) * (uint)sizeof(delegate*<void>)));
-							IntPtr intPtr7 = new IntPtr(new_array);
-							IntPtr intPtr8 = Marshal.ReAllocHGlobal(intPtr7, intPtr6);
+							IntPtr newSize = new IntPtr((int)((*__pexit_list_size + 4) * (uint)sizeof(delegate*<void>)));
+							IntPtr oldBlock = new IntPtr(begin);
+							IntPtr newBlock = Marshal.ReAllocHGlobal(oldBlock, newSize);
 							// End keeps its byte offset from begin in the reallocated block.
-							end = (delegate*<void>*)((nint)intPtr8.ToPointer() - (nint)new_array + (nint)end);
-							new_array = (delegate*<void>*)intPtr8.ToPointer();
+							end = (delegate*<void>*)((nint)newBlock.ToPointer() - (nint)begin + (nint)end);
+							begin = (delegate*<void>*)newBlock.ToPointer();
 							*__pexit_list_size = *__pexit_list_size + 4;
 						}
 					}
@@ -130,7 +130,7 @@ internal partial class Module1
 					// The step is one pointer, which is the slot width the growth sizes use.
 					end = (delegate*<void>*)((nint)end + sizeof(delegate*<void>));
 					result = func;
-					*__ponexitbegin_e = (delegate*<void>*)EncodePointer(new_array);
+					*__ponexitbegin_e = (delegate*<void>*)EncodePointer(begin);
 					*__ponexitend_e = (delegate*<void>*)EncodePointer(end);
 				}
 				catch (OutOfMemoryException)
@@ -161,17 +161,16 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe int _initatexit_m()
 	{
-		bool flag = true;
-		int num = 0;
-		if (InitAtExitLock() == flag)
+		int result = 0;
+		if (InitAtExitLock())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(32 * sizeof(delegate*<void>));
-			__onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			IntPtr block = Marshal.AllocHGlobal(32 * sizeof(delegate*<void>));
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(block.ToPointer());
 			__onexitend_m = __onexitbegin_m;
 			__exit_list_size = 32u;
-			num = 1;
+			result = 1;
 		}
-		return num;
+		return result;
 	}
 
 	/// <summary>
@@ -182,11 +181,10 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (InitAtExitLock() == flag)
+		if (InitAtExitLock())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(32 * sizeof(delegate*<void>));
-			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			IntPtr block = Marshal.AllocHGlobal(32 * sizeof(delegate*<void>));
+			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(block.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32u;
 		}
@@ -207,11 +205,9 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe delegate*<void*> ResolveMethod(delegate*<void*> methodToken)
 	{
-		IntPtr functionPointer = default(IntPtr);
-		RuntimeMethodHandle runtimeMethodHandle = default(RuntimeMethodHandle);
 		ModuleHandle moduleHandle = GetThisModuleHandle();
-		runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
-		functionPointer = runtimeMethodHandle.GetFunctionPointer();
+		RuntimeMethodHandle runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
+		IntPtr functionPointer = runtimeMethodHandle.GetFunctionPointer();
 		return (delegate*<void*>)functionPointer.ToPointer();
 	}
 }
