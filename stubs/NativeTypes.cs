@@ -81,7 +81,7 @@ namespace brireto.project
 	{
 		internal static class Type
 		{
-			internal enum Enum { Volume = 1448153088, Reconstruction }
+			internal enum Enum { Volume = BRIRETO.Project.Interop.Project.TypeEnum.Volume, Reconstruction }
 		}
 
 		internal Type.Enum type;
