@@ -936,9 +936,6 @@ namespace BRIRETO.Project.Interop
 		/// Dispose releases only this project's own native object and does not dispose the wrappers
 		/// it holds.
 		/// </summary>
-		private ManufacturerInfo manufacturerInfo;
-		private ScanInfo scanInfo;
-		private ComponentInfo componentInfo;
 		private unsafe  global::brireto.project.Project* mNative;
 		private VolumeDescriptor[] mVolumeDescriptorList;
 		private ReconstructionDescriptor mReconstructionDescriptor;
@@ -1080,33 +1077,33 @@ namespace BRIRETO.Project.Interop
 		{
 			get
 			{
-				return this.manufacturerInfo;
+				return this.mManufacturerInfo;
 			}
 			set
 			{
-				this.manufacturerInfo = value;
+				this.mManufacturerInfo = value;
 			}
 		}
 		public ScanInfo ScanInfo
 		{
 			get
 			{
-				return this.scanInfo;
+				return this.mScanInfo;
 			}
 			set
 			{
-				this.scanInfo = value;
+				this.mScanInfo = value;
 			}
 		}
 		public ComponentInfo ComponentInfo
 		{
 			get
 			{
-				return this.componentInfo;
+				return this.mComponentInfo;
 			}
 			set
 			{
-				this.componentInfo = value;
+				this.mComponentInfo = value;
 			}
 		}
 		/// <summary>
